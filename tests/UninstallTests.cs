@@ -60,11 +60,8 @@ public class UninstallTests
     {
         StorePassword("secret");
         Env.Register("SN-UNINSTALL-1");
-        string szFolder = Path.Combine(Path.GetTempPath(), "fake-main");
-        Directory.CreateDirectory(szFolder);
-        string szMain = Path.Combine(szFolder, clsGlobal.clsGlobal.g_ProcessName + ".exe");
-        File.Copy(szPipeService, szMain, true);
-        var mainProgram = Env.Start("mono", string.Format("\"{0}\" {1}", szMain, clsGlobal.clsGlobal.g_PipeNameOfMainApp));
+        // A stand-in for the main program: the pipe stand-in listening on its pipe, under its name.
+        var mainProgram = Env.Start(Path.Combine(Env.Root, "bin", clsGlobal.clsGlobal.g_ProcessName), string.Format("\"{0}\" {1}", szPipeService, clsGlobal.clsGlobal.g_PipeNameOfMainApp));
         System.Threading.Thread.Sleep(1000);
 
         Ui.Run(() => new frmUninstall().ShowDialog(), Type("secret"));
