@@ -1,5 +1,5 @@
 // The program's local database (SQLite, in the product's data folder): the stored password and
-// the registration status, kept as named values.
+// the status code of the last serial check, kept as named values.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -82,6 +82,19 @@ namespace clsSQLite
         public bool SetPassword(string szPasswordEncrypted)
         {
             return SetValue("Password", szPasswordEncrypted);
+        }
+
+        /// <summary>
+        /// The server's status code of the last serial check (0 when none is stored).
+        /// </summary>
+        public bool GetStatusCode(ref int nStatusCode)
+        {
+            return int.TryParse(GetValue("StatusCode"), out nStatusCode);
+        }
+
+        public bool SetStatusCode(int nStatusCode)
+        {
+            return SetValue("StatusCode", nStatusCode.ToString());
         }
     }
 }

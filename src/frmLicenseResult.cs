@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Telerik.WinControls;
+using Telerik.WinControls.UI;
 using WaitForms;
 using Application = System.Windows.Forms.Application;
 

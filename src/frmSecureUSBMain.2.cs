@@ -1,5 +1,5 @@
-using Ionic.Zip;
 using Newtonsoft.Json.Linq;
+using SecureUSB.SecureUSBDef;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -389,7 +389,7 @@ namespace FolderProtect
                 Int32 nRemainedCount = 0;
 
                 //사용회수만큼 감소
-                if (refSecureUSB.IncreaseUSBUsedCount(this, clsGlobal.clsGlobal.g_ProductType, clsGlobal.clsGlobal.g_SerialNo, out nAvailableCount) == false)
+                if (refSecureUSB.IncreaseUSBUsedCount(this, clsGlobal.clsGlobal.g_ProductType, clsGlobal.clsGlobal.g_SerialNo, ref nAvailableCount) == false)
                 {
                     refSecureUSB.ResetUSBUsedCountMain(clsGlobal.clsGlobal.g_ProductType, clsGlobal.clsGlobal.g_SerialNo, l_USBUsedCount);
                     cmdPrev.Enabled = bEnableButtonPrev;
@@ -464,7 +464,7 @@ namespace FolderProtect
                         nErrorCode = 0;
                         nRemainedCount = 0;
 
-                        bSuccess = refSecureUSB.GetAvailableCountForUSB(clsGlobal.clsGlobal.g_ProductType, clsGlobal.clsGlobal.g_SerialNo, out nAvailableCount, out nErrorCode, out nRemainedCount);
+                        bSuccess = refSecureUSB.GetAvailableCountForUSB(clsGlobal.clsGlobal.g_ProductType, clsGlobal.clsGlobal.g_SerialNo, ref nAvailableCount, ref nErrorCode, ref nRemainedCount);
 
                         if (bSuccess == true)
                         {
@@ -585,7 +585,7 @@ namespace FolderProtect
             string szResult = "";
             string szError = "";
 
-            if (_web_common.GetDataFromWEB(url, par, nTimeOut, out szResult, out szError) == false)
+            if (_web_common.GetDataFromWEB(url, par, nTimeOut, ref szResult, ref szError) == false)
             {
                 refCommon.ShowMyMessageBox(this, szError, MessageBoxButtons.OK, clsCommon.main.MessageType.Error);
                 refLog.WriteLogFile("Fail GetDataFromWEB on RegisterSecureUSBInfo", clsLog.main.LogType.Error);
@@ -652,7 +652,7 @@ namespace FolderProtect
             string szResult = "";
             string szError = "";
 
-            if (_web_common.GetDataFromWEB(url, par, nTimeOut, out szResult, out szError) == false)
+            if (_web_common.GetDataFromWEB(url, par, nTimeOut, ref szResult, ref szError) == false)
             {
                 refCommon.ShowMyMessageBox(this, szError, MessageBoxButtons.OK, clsCommon.main.MessageType.Error);
                 refLog.WriteLogFile("Fail GetDataFromWEB on ChangeSecureUSBInfo", clsLog.main.LogType.Error);

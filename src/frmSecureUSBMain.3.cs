@@ -18,20 +18,19 @@ using clsCommon;
 using clsGlobal;
 using clsLang;
 using clsLog;
-using clsLZMA;
 using clsRegister;
 using clsWEB;
 using SecureUSB;
+using SecureUSB.SecureUSBDef;
 using Telerik.WinControls.Layouts;
 using System.Runtime.InteropServices;
-using UnSecuUSB.Helpers;
 
 
 
 
 namespace FolderProtect
 {
-    public partial class frmSecureUSBMain : Telerik.WinControls.UI.RadForm, UnSecuUSB.Helpers.IMySecureUSBCloseInterface
+    public partial class frmSecureUSBMain : Telerik.WinControls.UI.RadForm, IMySecureUSBCloseInterface
     {
         private void StartCreateSecureUSB(IntPtr myHwnd, string szDrive, uint nNormalSize, uint nHiddenSize, ushort EncodeType, ushort HalfEncodeMake, ushort modeType, string szUSBParameter)
         {

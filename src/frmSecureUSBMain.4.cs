@@ -8,18 +8,12 @@ using System.Windows.Forms;
 using System.ComponentModel.Design;
 
 using System.Resources;
-using System.Data.SQLite;
-using System.Web.UI.WebControls;
 
 using clsLog;
 using clsGlobal;
 using clsLang;
 using clsCommon;
-using clsConfig;
 using clsRegister;
-using clsEncoding;
-using clsDBAccess;
-using clsUpdate;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -27,13 +21,11 @@ using Telerik.WinControls.UI;
 using Telerik.WinControls;
 using Telerik.WinControls.Enumerations;
 
-using USBBlocker;
 
 namespace FolderProtect
 {
     public partial class frmSecureUSBMain : Telerik.WinControls.UI.RadForm, IMySecureUSBCloseInterface
     {
-        private RadCheckBox chkIsDestroy_Modify;
 
         /// <summary>
         /// Registration is retried only on every 60th tick, so the tick interval sets the real

@@ -7,10 +7,8 @@ using Telerik.WinControls.UI;
 using System.Drawing;
 
 using System.Drawing.Imaging;
-using System.Data.SQLite;
 using Telerik.WinControls.UI.Docking;
 
-using DocumentFormat.OpenXml.Wordprocessing;
 
 
 

@@ -1,11 +1,7 @@
 using System;
-using System.Data.SQLite;
 using System.Drawing;
 using System.Windows.Forms;
 using FolderProtect.Properties;
-using ZENVIVO_Common;
-using ZENVIVO_Common.Interface;
-using ZENVIVO_Common.Utility;
 using Newtonsoft.Json.Linq;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;

@@ -7,7 +7,6 @@ using Microsoft.Win32;
 using System.Media;
 using System.Net.Mail;
 using System.Net.NetworkInformation;
-using System.Data.SQLite;
 using System.Security.Cryptography;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;

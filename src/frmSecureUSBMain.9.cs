@@ -6,11 +6,6 @@ using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Newtonsoft.Json.Linq;
 
-using MyCommon;
-using MyUSBClass;
-using MyUSBManager;
-using MyImage;
-using SMS;
 using System.Net.NetworkInformation;
 
 namespace FolderProtect

@@ -6,9 +6,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using SecureUSB;
 using SecureUSB.SecureUSBDef;
-using FolderProtect.GlobalCommon;
-using FolderProtect.MyForms;
-using FolderProtect.Language;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 using clsLog;
 using clsWEB;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 
@@ -28,6 +27,10 @@ namespace SecureUSB
         clsLog.main refLog = new clsLog.main();
 
         public static int G_InitialCountForDemo = 100;  //증정 100개
+
+        // Values of the on/off settings a stick is created with (TypeSecureUSB) and the server stores.
+        public const int ACTIVE = 1;
+        public const int INACTIVE = 0;
 
 
         //사용자 정보

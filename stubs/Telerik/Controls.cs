@@ -50,7 +50,12 @@ namespace Telerik.WinControls.UI
 
     public class RadTextBox : TextBox, ISupportInitialize
     {
-        public RadTextBox() { TextBoxElement = new RadTextBoxElement(this); }
+        public RadTextBox()
+        {
+            TextBoxElement = new RadTextBoxElement(this);
+            // Telerik's box takes a transparent BackColor (the designers set one).
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
         public string ThemeName { get; set; }
         public bool ShowClearButton { get; set; }
         public RadTextBoxElement TextBoxElement { get; }
