@@ -288,9 +288,11 @@ namespace clsCommon
 
         public bool LinkToGoogleMapPage(string szLatitude, string szLongitude)
         {
+            string szURL = "https://www.google.com/maps?q=" + szLatitude + "," + szLongitude;
+            new clsLog.main().WriteLogFile("Open map page " + szURL, clsLog.main.LogType.Information);
             try
             {
-                Process.Start("https://www.google.com/maps?q=" + szLatitude + "," + szLongitude);
+                Process.Start(szURL);
                 return true;
             }
             catch (Exception ex)

@@ -336,7 +336,8 @@ namespace FolderProtect
         #region Create, to genuine, release
 
         /// <summary>
-        /// Opens the create wizard for the selected normal stick, when a creation is left.
+        /// Opens the create wizard for the selected normal stick; whether a creation is left is
+        /// asked on its last step (IncreaseUSBUsedCount shows the purchase message).
         /// </summary>
         private void cmdCreate_Click(object sender, EventArgs e)
         {
@@ -348,11 +349,6 @@ namespace FolderProtect
             if (!refSecureUSB.GetAvailableCountForUSB(clsGlobal.clsGlobal.g_ProductType, clsGlobal.clsGlobal.g_SerialNo, ref nAvailableCount, ref nUsedCount, ref nDocExpired))
             {
                 refCommon.ShowMyMessageBox(this, clsLang.clsLang.msg_register_network_fail, MessageBoxButtons.OK, clsCommon.main.MessageType.Error);
-                return;
-            }
-            if (!clsGlobal.clsGlobal.g_IsUnlimitedLicense && nAvailableCount <= 0)
-            {
-                refCommon.ShowMyMessageBox(this, clsLang.clsLang.msg_usb_please_purchase, MessageBoxButtons.OK, clsCommon.main.MessageType.Warning);
                 return;
             }
             // The used count to go back to when the creation fails.
@@ -726,6 +722,7 @@ namespace FolderProtect
         private void linkMainPage_Click(object sender, EventArgs e)
         {
             linkMainPage.ForeColor = clsGlobal.clsGlobal.g_ColorOfHyperlinkClick;
+            refLog.WriteLogFile("Open main page " + szMainPageURL, clsLog.main.LogType.Information);
             try
             {
                 Process.Start(szMainPageURL);

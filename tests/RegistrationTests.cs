@@ -31,7 +31,7 @@ public class RegistrationTests : IDisposable
     /// Points the vendor-server setting at a closed port, or back, in the settings mono has loaded
     /// (its AppSettings are rebuilt from them on every read).
     /// </summary>
-    static void Offline(bool bOn)
+    internal static void Offline(bool bOn)
     {
         object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
         var cfg = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(system);

@@ -220,12 +220,18 @@ namespace Telerik.WinControls.UI
         }
 
         public event StateChangedEventHandler ToggleStateChanged;
+        private ToggleState raised;
 
-        protected override void OnCheckStateChanged(EventArgs e)
+        // Mono's Checked setter raises only CheckedChanged, its CheckState setter both: each change is told once.
+        private void Raise()
         {
-            base.OnCheckStateChanged(e);
+            if (raised == ToggleState) return;
+            raised = ToggleState;
             ToggleStateChanged?.Invoke(this, new StateChangedEventArgs(ToggleState));
         }
+
+        protected override void OnCheckStateChanged(EventArgs e) { base.OnCheckStateChanged(e); Raise(); }
+        protected override void OnCheckedChanged(EventArgs e) { base.OnCheckedChanged(e); Raise(); }
 
         public void BeginInit() { }
         public void EndInit() { }
