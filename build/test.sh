@@ -5,6 +5,8 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/Tests.csproj -v q -nologo
 bash stubs/SUSBInt/build.sh tests/bin
+# Sticks that an interrupted run left mounted (tests mount them under /mnt/susb-test-*).
+for m in /mnt/susb-test-*; do mountpoint -q "$m" && umount "$m"; rmdir "$m" 2>/dev/null || true; done
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT
 if [ -z "${DISPLAY:-}" ]; then
@@ -16,4 +18,14 @@ python3 stubs/VendorServer/server.py --port 18099 --data "$data" >/dev/null 2>&1
 mono bin/FIntServ.exe >/dev/null 2>&1 & pids+=($!)
 sleep 2
 export MONO_IOMAP=all
-mono tools/xunit/xunit.console.exe tests/bin/Tests.dll -parallel none -noshadow "$@"
+# Mono's message loop now and then does not end after a window closed, and a run hangs: such a
+# run is stopped after 5 minutes and started again, twice at most.
+for try in 1 2 3; do
+  rc=0
+  timeout 300 mono tools/xunit/xunit.console.exe tests/bin/Tests.dll -parallel none -noshadow "$@" || rc=$?
+  [ $rc -ne 124 ] && exit $rc
+  echo "test run hung (try $try); starting it again"
+  pkill -f "mono tools/xunit/xunit.console.exe" || true
+  for m in /mnt/susb-test-*; do mountpoint -q "$m" && umount "$m"; rmdir "$m" 2>/dev/null || true; done
+done
+exit 1

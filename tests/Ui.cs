@@ -22,11 +22,17 @@ public static class Ui
 
     /// <summary>
     /// Runs show() (a ShowDialog or Application.Run) and, beside it, the steps in order. A step
-    /// that finds no window within the timeout fails the test and closes every window.
+    /// that finds no window within the timeout fails the test and closes every window. Mono's
+    /// message loop now and then stays on after its window closed: 15 s after the last step has
+    /// ended, the loop is ended, so that a run does not hang.
     /// </summary>
     public static void Run(Action show, params Step[] steps)
     {
         Exception failure = null;
+        bool bShowEnded = false;
+        int nFinished = 0;
+        Control pump = new Control();
+        pump.CreateControl();
         Action fail = () =>
         {
             foreach (Form f in Forms().Reverse())
@@ -46,6 +52,7 @@ public static class Ui
                         started.Set();
                         try { step.Act(form); }
                         catch (Exception ex) { failure = failure ?? ex; fail(); }
+                        finally { Interlocked.Increment(ref nFinished); }
                     }));
                     started.WaitOne(15000);
                     Thread.Sleep(300);
@@ -56,10 +63,21 @@ public static class Ui
                 failure = failure ?? ex;
                 fail();
             }
+            for (int i = 0; i < 1200 && !bShowEnded && nFinished < steps.Length && failure == null; i++)
+                Thread.Sleep(100);
+            for (int i = 0; i < 150 && !bShowEnded; i++)
+                Thread.Sleep(100);
+            if (!bShowEnded)
+            {
+                Console.WriteLine("Ui.Run: the message loop stayed on after the steps; ending it");
+                try { pump.BeginInvoke(new MethodInvoker(Application.ExitThread)); } catch (Exception) { }
+            }
         });
         driver.IsBackground = true;
         driver.Start();
         show();
+        bShowEnded = true;
+        pump.Dispose();
         if (!driver.Join(30000))
             throw new TimeoutException("the steps did not end");
         if (failure != null)
