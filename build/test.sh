@@ -22,7 +22,7 @@ export MONO_IOMAP=all
 # run is stopped after 5 minutes and started again, twice at most.
 for try in 1 2 3; do
   rc=0
-  timeout 300 mono tools/xunit/xunit.console.exe tests/bin/Tests.dll -parallel none -noshadow "$@" || rc=$?
+  timeout -k 10 300 mono tools/xunit/xunit.console.exe tests/bin/Tests.dll -parallel none -noshadow "$@" || rc=$?
   [ $rc -ne 124 ] && exit $rc
   echo "test run hung (try $try); starting it again"
   pkill -f "mono tools/xunit/xunit.console.exe" || true
