@@ -18,14 +18,4 @@ python3 stubs/VendorServer/server.py --port 18099 --data "$data" >/dev/null 2>&1
 mono bin/FIntServ.exe >/dev/null 2>&1 & pids+=($!)
 sleep 2
 export MONO_IOMAP=all
-# Mono's message loop now and then does not end after a window closed, and a run hangs: such a
-# run is stopped after 5 minutes and started again, twice at most.
-for try in 1 2 3; do
-  rc=0
-  timeout -k 10 300 mono tools/xunit/xunit.console.exe tests/bin/Tests.dll -parallel none -noshadow "$@" || rc=$?
-  [ $rc -ne 124 ] && exit $rc
-  echo "test run hung (try $try); starting it again"
-  pkill -f "mono tools/xunit/xunit.console.exe" || true
-  for m in /mnt/susb-test-*; do mountpoint -q "$m" && umount "$m"; rmdir "$m" 2>/dev/null || true; done
-done
-exit 1
+timeout -k 10 600 mono tools/xunit/xunit.console.exe tests/bin/Tests.dll -parallel none -noshadow "$@"

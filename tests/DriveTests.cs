@@ -62,8 +62,7 @@ public class DriveTests
             Directory.Delete(Dir, true);
         }
 
-        // libc's calls: after umount(8) was run from the window's thread, Application.Run did not
-        // end when the window closed.
+        // libc's calls, so that no process is started for each stick.
         [DllImport("libc", SetLastError = true)]
         static extern int mount(string source, string target, string type, ulong flags, IntPtr data);
         [DllImport("libc", SetLastError = true)]

@@ -22,15 +22,15 @@ public static class Ui
 
     /// <summary>
     /// Runs show() (a ShowDialog or Application.Run) and, beside it, the steps in order. A step
-    /// that finds no window within the timeout fails the test and closes every window. Mono's
-    /// message loop now and then stays on after its window closed: 15 s after the last step has
-    /// ended, the loop is ended, so that a run does not hang.
+    /// acts, as a user would, once its window shows and the window's thread waits for input: a
+    /// Shown handler that pumps with DoEvents would otherwise run the step inside it, and mono's
+    /// DoEvents swallows the quit message of a window closed there, so its loop never ends. A step
+    /// that finds no window within the timeout fails the test and closes every window.
     /// </summary>
     public static void Run(Action show, params Step[] steps)
     {
         Exception failure = null;
-        bool bShowEnded = false;
-        int nFinished = 0;
+        Thread ui = Thread.CurrentThread;
         Control pump = new Control();
         pump.CreateControl();
         Action fail = () =>
@@ -46,15 +46,25 @@ public static class Ui
                 {
                     Form form = Wait(step.FormType);
                     var started = new ManualResetEvent(false);
-                    // BeginInvoke: the step may open a modal window that the next step answers.
-                    form.BeginInvoke(new MethodInvoker(() =>
+                    EventHandler idle = null;
+                    // Idle: the step may open a modal window that the next step answers.
+                    idle = (s, e) =>
                     {
+                        if (Thread.CurrentThread != ui)
+                            return;
+                        Application.Idle -= idle;
                         started.Set();
                         try { step.Act(form); }
                         catch (Exception ex) { failure = failure ?? ex; fail(); }
-                        finally { Interlocked.Increment(ref nFinished); }
-                    }));
-                    started.WaitOne(15000);
+                    };
+                    Application.Idle += idle;
+                    // Wakes the window's thread, which comes to idle once it has nothing to do.
+                    pump.BeginInvoke(new MethodInvoker(() => { }));
+                    if (!started.WaitOne(15000))
+                    {
+                        Application.Idle -= idle;
+                        throw new TimeoutException(step.FormType.Name + "'s thread never came to idle");
+                    }
                     Thread.Sleep(300);
                 }
             }
@@ -63,20 +73,10 @@ public static class Ui
                 failure = failure ?? ex;
                 fail();
             }
-            for (int i = 0; i < 1200 && !bShowEnded && nFinished < steps.Length && failure == null; i++)
-                Thread.Sleep(100);
-            for (int i = 0; i < 150 && !bShowEnded; i++)
-                Thread.Sleep(100);
-            if (!bShowEnded)
-            {
-                Console.WriteLine("Ui.Run: the message loop stayed on after the steps; ending it");
-                try { pump.BeginInvoke(new MethodInvoker(Application.ExitThread)); } catch (Exception) { }
-            }
         });
         driver.IsBackground = true;
         driver.Start();
         show();
-        bShowEnded = true;
         pump.Dispose();
         if (!driver.Join(30000))
             throw new TimeoutException("the steps did not end");
