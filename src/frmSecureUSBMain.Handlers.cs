@@ -1,7 +1,6 @@
 // The main window's setup steps, captions, drive list and the event handlers that the designer
 // parts (.5 to .9) wire up.
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -78,73 +77,122 @@ namespace FolderProtect
         {
             this.Text = clsLang.clsLang.msg_product_secureusb + " " + clsGlobal.clsGlobal.g_ProductVersion;
 
-            var captions = new Dictionary<Control, string>
-            {
-                { mainPage_Intro, clsLang.clsLang.msg_main_page_intro }, { mainPage_Create, clsLang.clsLang.msg_main_page_create },
-                { mainPage_Release, clsLang.clsLang.msg_main_page_release }, { mainPage_ViewLog, clsLang.clsLang.msg_main_page_viewlog },
-                { mainPage_ChangePassword, clsLang.clsLang.msg_main_page_password }, { mainPage_Option, clsLang.clsLang.msg_main_page_option },
-                { mainPage_Purchase, clsLang.clsLang.msg_purchase }, { mainPage_Exit, clsLang.clsLang.msg_main_page_exit },
-                // Create and release pages
-                { lblSerialNo_c, clsLang.clsLang.msg_serialno }, { lblAvailableCount_c, clsLang.clsLang.msg_usb_available_count },
-                { lblRemark, clsLang.clsLang.msg_main_remark }, { lblRemark_2, clsLang.clsLang.msg_main_remark },
-                { lblRemark_Genuine, clsLang.clsLang.msg_main_remark_genuine }, { lblRemark_Genuine_2, clsLang.clsLang.msg_main_remark_genuine },
-                { lblRemark_Evaluation, clsLang.clsLang.msg_main_remark_evaluation }, { lblRemark_Evaluation_2, clsLang.clsLang.msg_main_remark_evaluation },
-                { lblRemark_Disposal, clsLang.clsLang.msg_main_remark_disposal },
-                { cmdRefresh_Create, clsLang.clsLang.msg_main_refresh }, { cmdRefresh_Release, clsLang.clsLang.msg_main_refresh },
-                { cmdCreate, clsLang.clsLang.msg_create }, { cmdToGeueine, clsLang.clsLang.msg_main_to_genuine }, { cmdRelease, clsLang.clsLang.msg_main_release },
-                // View log page
-                { lblInterval, clsLang.clsLang.msg_main_create_date }, { lblDiscardFinish, clsLang.clsLang.msg_main_discard_finish },
-                { lblDiscardWaiting, clsLang.clsLang.msg_main_discard_waiting }, { cmdSearch, clsLang.clsLang.msg_main_search },
-                { cmdHistory, clsLang.clsLang.msg_main_history }, { cmdPermission, clsLang.clsLang.msg_main_permission },
-                { cmdViewDetail, clsLang.clsLang.msg_main_view_detail },
-                // Password and e-mail page
-                { grpPassword, clsLang.clsLang.msg_main_change_password }, { lblChangePassword, clsLang.clsLang.msg_main_change_password_desc },
-                { lblCurPassword, clsLang.clsLang.msg_main_current_password }, { lblPassword, clsLang.clsLang.msg_main_new_password },
-                { lblConfirmPassword, clsLang.clsLang.msg_main_confirm_password }, { chkSavePassword, clsLang.clsLang.msg_main_save_password },
-                { cmdChangePassword, clsLang.clsLang.msg_main_change }, { grpEMail, clsLang.clsLang.msg_main_change_email },
-                { lblChangeEMail, clsLang.clsLang.msg_main_change_email_desc }, { lblUpdateEMail, clsLang.clsLang.msg_email },
-                { cmdUpdateEMail, clsLang.clsLang.msg_main_change_email },
-                // Option, purchase and exit pages
-                { radLabel1, clsLang.clsLang.msg_main_select_language }, { lblSerialNo_l_c, clsLang.clsLang.msg_serialno },
-                { lblProductType_c, clsLang.clsLang.msg_product_type }, { lblExpireDate_c, clsLang.clsLang.msg_usb_available_count },
-                { lblPurchase, clsLang.clsLang.msg_main_purchase_desc }, { cmdPurchase, clsLang.clsLang.msg_purchase },
-                { cmdLicense, clsLang.clsLang.msg_licensekey }, { linkMainPage, clsLang.clsLang.msg_main_visit_page },
-                { lblQuitApplication, clsLang.clsLang.msg_main_quit }, { cmdClose, clsLang.clsLang.msg_ok },
-                // Create wizard, detail, modify and history panels
-                { lblCreateUSB, clsLang.clsLang.msg_main_page_create }, { lblMenu00, clsLang.clsLang.msg_main_usb_name },
-                { lblMenu01, clsLang.clsLang.msg_password }, { lblMenu02, clsLang.clsLang.msg_main_permission_1 },
-                { lblMenu03, clsLang.clsLang.msg_main_permission_2 }, { lblMenu04, clsLang.clsLang.msg_create },
-                { lblMenu00_Detail, clsLang.clsLang.msg_password }, { lblMenu01_Detail, clsLang.clsLang.msg_main_permission_1 },
-                { lblMenu02_Detail, clsLang.clsLang.msg_main_permission_2 },
-                { lblUSBName, clsLang.clsLang.msg_main_usb_name }, { lblSettingsUSBName, clsLang.clsLang.msg_main_usb_name },
-                { lblSettings, clsLang.clsLang.msg_main_settings },
-                { cmdPrev, clsLang.clsLang.msg_main_prev }, { cmdPrev_Detail, clsLang.clsLang.msg_main_prev },
-                { cmdNext, clsLang.clsLang.msg_next }, { cmdNext_Detail, clsLang.clsLang.msg_next },
-                { cmdCancel, clsLang.clsLang.msg_cancel }, { cmdCancel_Modify, clsLang.clsLang.msg_cancel },
-                { cmdCancel_Detail, clsLang.clsLang.msg_close }, { cmdSubOK, clsLang.clsLang.msg_close }, { cmdOK_Modify, clsLang.clsLang.msg_ok },
-                { chkIsDestroy_Modify, clsLang.clsLang.msg_main_destroy }, { chkIsTempDisable_Modify, clsLang.clsLang.msg_main_temp_disable },
-                { lblViewCount_Modify, clsLang.clsLang.msg_main_used_count },
-            };
-            foreach (var pair in captions)
-                pair.Key.Text = pair.Value;
+            // Pages
+            mainPage_Intro.Text = clsLang.clsLang.msg_main_page_intro;
+            mainPage_Create.Text = clsLang.clsLang.msg_main_page_create;
+            mainPage_Release.Text = clsLang.clsLang.msg_main_page_release;
+            mainPage_ViewLog.Text = clsLang.clsLang.msg_main_page_viewlog;
+            mainPage_ChangePassword.Text = clsLang.clsLang.msg_main_page_password;
+            mainPage_Option.Text = clsLang.clsLang.msg_main_page_option;
+            mainPage_Purchase.Text = clsLang.clsLang.msg_purchase;
+            mainPage_Exit.Text = clsLang.clsLang.msg_main_page_exit;
+
+            // Create and release pages
+            lblSerialNo_c.Text = clsLang.clsLang.msg_serialno;
+            lblAvailableCount_c.Text = clsLang.clsLang.msg_usb_available_count;
+            lblRemark.Text = clsLang.clsLang.msg_main_remark;
+            lblRemark_2.Text = clsLang.clsLang.msg_main_remark;
+            lblRemark_Genuine.Text = clsLang.clsLang.msg_main_remark_genuine;
+            lblRemark_Genuine_2.Text = clsLang.clsLang.msg_main_remark_genuine;
+            lblRemark_Evaluation.Text = clsLang.clsLang.msg_main_remark_evaluation;
+            lblRemark_Evaluation_2.Text = clsLang.clsLang.msg_main_remark_evaluation;
+            lblRemark_Disposal.Text = clsLang.clsLang.msg_main_remark_disposal;
+            cmdRefresh_Create.Text = clsLang.clsLang.msg_main_refresh;
+            cmdRefresh_Release.Text = clsLang.clsLang.msg_main_refresh;
+            cmdCreate.Text = clsLang.clsLang.msg_create;
+            cmdToGeueine.Text = clsLang.clsLang.msg_main_to_genuine;
+            cmdRelease.Text = clsLang.clsLang.msg_main_release;
+
+            // View log page
+            lblInterval.Text = clsLang.clsLang.msg_main_create_date;
+            lblDiscardFinish.Text = clsLang.clsLang.msg_main_discard_finish;
+            lblDiscardWaiting.Text = clsLang.clsLang.msg_main_discard_waiting;
+            cmdSearch.Text = clsLang.clsLang.msg_main_search;
+            cmdHistory.Text = clsLang.clsLang.msg_main_history;
+            cmdPermission.Text = clsLang.clsLang.msg_main_permission;
+            cmdViewDetail.Text = clsLang.clsLang.msg_main_view_detail;
+
+            // Password and e-mail page
+            grpPassword.Text = clsLang.clsLang.msg_main_change_password;
+            lblChangePassword.Text = clsLang.clsLang.msg_main_change_password_desc;
+            lblCurPassword.Text = clsLang.clsLang.msg_main_current_password;
+            lblPassword.Text = clsLang.clsLang.msg_main_new_password;
+            lblConfirmPassword.Text = clsLang.clsLang.msg_main_confirm_password;
+            chkSavePassword.Text = clsLang.clsLang.msg_main_save_password;
+            cmdChangePassword.Text = clsLang.clsLang.msg_main_change;
+            grpEMail.Text = clsLang.clsLang.msg_main_change_email;
+            lblChangeEMail.Text = clsLang.clsLang.msg_main_change_email_desc;
+            lblUpdateEMail.Text = clsLang.clsLang.msg_email;
+            cmdUpdateEMail.Text = clsLang.clsLang.msg_main_change_email;
+
+            // Option, purchase and exit pages
+            radLabel1.Text = clsLang.clsLang.msg_main_select_language;
+            lblSerialNo_l_c.Text = clsLang.clsLang.msg_serialno;
+            lblProductType_c.Text = clsLang.clsLang.msg_product_type;
+            lblExpireDate_c.Text = clsLang.clsLang.msg_usb_available_count;
+            lblPurchase.Text = clsLang.clsLang.msg_main_purchase_desc;
+            cmdPurchase.Text = clsLang.clsLang.msg_purchase;
+            cmdLicense.Text = clsLang.clsLang.msg_licensekey;
+            linkMainPage.Text = clsLang.clsLang.msg_main_visit_page;
+            lblQuitApplication.Text = clsLang.clsLang.msg_main_quit;
+            cmdClose.Text = clsLang.clsLang.msg_ok;
+
+            // Create wizard, detail, modify and history panels
+            lblCreateUSB.Text = clsLang.clsLang.msg_main_page_create;
+            lblMenu00.Text = clsLang.clsLang.msg_main_usb_name;
+            lblMenu01.Text = clsLang.clsLang.msg_password;
+            lblMenu02.Text = clsLang.clsLang.msg_main_permission_1;
+            lblMenu03.Text = clsLang.clsLang.msg_main_permission_2;
+            lblMenu04.Text = clsLang.clsLang.msg_create;
+            lblMenu00_Detail.Text = clsLang.clsLang.msg_password;
+            lblMenu01_Detail.Text = clsLang.clsLang.msg_main_permission_1;
+            lblMenu02_Detail.Text = clsLang.clsLang.msg_main_permission_2;
+            lblUSBName.Text = clsLang.clsLang.msg_main_usb_name;
+            lblSettingsUSBName.Text = clsLang.clsLang.msg_main_usb_name;
+            lblSettings.Text = clsLang.clsLang.msg_main_settings;
+            cmdPrev.Text = clsLang.clsLang.msg_main_prev;
+            cmdPrev_Detail.Text = clsLang.clsLang.msg_main_prev;
+            cmdNext.Text = clsLang.clsLang.msg_next;
+            cmdNext_Detail.Text = clsLang.clsLang.msg_next;
+            cmdCancel.Text = clsLang.clsLang.msg_cancel;
+            cmdCancel_Modify.Text = clsLang.clsLang.msg_cancel;
+            cmdCancel_Detail.Text = clsLang.clsLang.msg_close;
+            cmdSubOK.Text = clsLang.clsLang.msg_close;
+            cmdOK_Modify.Text = clsLang.clsLang.msg_ok;
+            chkIsDestroy_Modify.Text = clsLang.clsLang.msg_main_destroy;
+            chkIsTempDisable_Modify.Text = clsLang.clsLang.msg_main_temp_disable;
+            lblViewCount_Modify.Text = clsLang.clsLang.msg_main_used_count;
 
             // The same settings on the create wizard, the detail view and the modify panel
-            foreach (string szSuffix in new[] { "", "_Detail", "_Modify" })
-            {
-                foreach (var pair in new Dictionary<string, string>
-                {
-                    { "lblAdminPassword", clsLang.clsLang.msg_main_admin_password }, { "lblGuestPassword", clsLang.clsLang.msg_main_guest_password },
-                    { "lblEMail", clsLang.clsLang.msg_email }, { "chkIsNeedInternet", clsLang.clsLang.msg_main_need_internet },
-                    { "chkExpireDate", clsLang.clsLang.msg_main_expire_date }, { "chkExpireCount", clsLang.clsLang.msg_main_expire_count },
-                    { "chkReleaseAfterExpired", clsLang.clsLang.msg_main_release_after_expired }, { "chkIsReceiveLog", clsLang.clsLang.msg_main_receive_log },
-                    { "chkIdleTime", clsLang.clsLang.msg_main_idle_time }, { "chkLogOnCount", clsLang.clsLang.msg_main_logon_count },
-                })
-                {
-                    var field = GetType().GetField(pair.Key + szSuffix, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                    if (field?.GetValue(this) is Control ctl)
-                        ctl.Text = pair.Value;
-                }
-            }
+            lblAdminPassword.Text = clsLang.clsLang.msg_main_admin_password;
+            lblGuestPassword.Text = clsLang.clsLang.msg_main_guest_password;
+            lblEMail.Text = clsLang.clsLang.msg_email;
+            chkIsNeedInternet.Text = clsLang.clsLang.msg_main_need_internet;
+            chkExpireDate.Text = clsLang.clsLang.msg_main_expire_date;
+            chkExpireCount.Text = clsLang.clsLang.msg_main_expire_count;
+            chkReleaseAfterExpired.Text = clsLang.clsLang.msg_main_release_after_expired;
+            chkIsReceiveLog.Text = clsLang.clsLang.msg_main_receive_log;
+            chkIdleTime.Text = clsLang.clsLang.msg_main_idle_time;
+            chkLogOnCount.Text = clsLang.clsLang.msg_main_logon_count;
+            lblAdminPassword_Detail.Text = clsLang.clsLang.msg_main_admin_password;
+            lblGuestPassword_Detail.Text = clsLang.clsLang.msg_main_guest_password;
+            lblEMail_Detail.Text = clsLang.clsLang.msg_email;
+            chkIsNeedInternet_Detail.Text = clsLang.clsLang.msg_main_need_internet;
+            chkExpireDate_Detail.Text = clsLang.clsLang.msg_main_expire_date;
+            chkExpireCount_Detail.Text = clsLang.clsLang.msg_main_expire_count;
+            chkReleaseAfterExpired_Detail.Text = clsLang.clsLang.msg_main_release_after_expired;
+            chkIsReceiveLog_Detail.Text = clsLang.clsLang.msg_main_receive_log;
+            chkIdleTime_Detail.Text = clsLang.clsLang.msg_main_idle_time;
+            chkLogOnCount_Detail.Text = clsLang.clsLang.msg_main_logon_count;
+            lblAdminPassword_Modify.Text = clsLang.clsLang.msg_main_admin_password;
+            lblGuestPassword_Modify.Text = clsLang.clsLang.msg_main_guest_password;
+            lblEMail_Modify.Text = clsLang.clsLang.msg_email;
+            chkExpireDate_Modify.Text = clsLang.clsLang.msg_main_expire_date;
+            chkExpireCount_Modify.Text = clsLang.clsLang.msg_main_expire_count;
+            chkReleaseAfterExpired_Modify.Text = clsLang.clsLang.msg_main_release_after_expired;
+            chkIsReceiveLog_Modify.Text = clsLang.clsLang.msg_main_receive_log;
+            chkIdleTime_Modify.Text = clsLang.clsLang.msg_main_idle_time;
+            chkLogOnCount_Modify.Text = clsLang.clsLang.msg_main_logon_count;
 
             lblProductType.Text = clsGlobal.clsGlobal.g_IsGenuine ? clsLang.clsLang.msg_product_type_genuine : clsLang.clsLang.msg_product_type_evaluation;
             lblAvailableCount.Text = clsGlobal.clsGlobal.g_IsUnlimitedLicense ? clsLang.clsLang.msg_unlimited_license
@@ -645,11 +693,13 @@ namespace FolderProtect
         private void cmdChangePassword_Click(object sender, EventArgs e)
         {
             string szMsg = null;
-            if (clsGlobal.clsGlobal.g_Password.Length > 0 && refCommon.EncryptString(txtCurPassword.Text) != clsGlobal.clsGlobal.g_Password)
+            // Trimmed, as the uninstaller trims the password it checks
+            string szPassword = txtPassword.Text.Trim();
+            if (clsGlobal.clsGlobal.g_Password.Length > 0 && refCommon.EncryptString(txtCurPassword.Text.Trim()) != clsGlobal.clsGlobal.g_Password)
                 szMsg = clsLang.clsLang.msg_com_wrong_password;
-            else if (txtPassword.Text.Length == 0)
+            else if (szPassword.Length == 0)
                 szMsg = clsLang.clsLang.msg_com_inputpassword;
-            else if (txtPassword.Text != txtPasswordConfirm.Text)
+            else if (szPassword != txtPasswordConfirm.Text.Trim())
                 szMsg = clsLang.clsLang.msg_main_password_mismatch;
             if (szMsg != null)
             {
@@ -659,13 +709,13 @@ namespace FolderProtect
 
             JObject jo = null;
             if (chkSavePassword.Checked && new clsRegister.clsRegister().RequestToServer("sp_SetPassword",
-                "PC=" + clsGlobal.clsGlobal.g_ProductType + "&SN=" + clsGlobal.clsGlobal.g_SerialNo + "&PW=" + txtPassword.Text, ref jo) != 0)
+                "PC=" + clsGlobal.clsGlobal.g_ProductType + "&SN=" + clsGlobal.clsGlobal.g_SerialNo + "&PW=" + szPassword, ref jo) != 0)
             {
                 refCommon.ShowMyMessageBox(this, clsLang.clsLang.msg_register_network_fail, MessageBoxButtons.OK, clsCommon.main.MessageType.Error);
                 return;
             }
 
-            clsGlobal.clsGlobal.g_Password = refCommon.EncryptString(txtPassword.Text);
+            clsGlobal.clsGlobal.g_Password = refCommon.EncryptString(szPassword);
             new clsSQLite.clsSQLite().SetPassword(clsGlobal.clsGlobal.g_Password);
             clsGlobal.clsGlobal.g_IsSavePasswordToServer = chkSavePassword.Checked;
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(szRegistryKey))

@@ -220,7 +220,7 @@ public class ServerPagesTests : IDisposable
     }
 
     [Fact]
-    public void M14_ChangePassword_WrongCurrentAndMismatchWarn_NewPasswordStoredForUninstaller_SentOnlyWhenTicked()
+    public void M14_ChangePassword_WrongCurrentAndMismatchWarn_NewPasswordTrimmedAndStoredForUninstaller_SentOnlyWhenTicked()
     {
         new clsSQLite.clsSQLite().SetPassword(new clsCommon.main().EncryptString("old"));
         var texts = new List<string>();
@@ -238,7 +238,7 @@ public class ServerPagesTests : IDisposable
             type("old", "new1", "new2", true), Ui.Answer("cmdOK", texts),
             type("old", "new1", "new1", false), Ui.Answer("cmdOK", texts),
             On(f => nSentUnticked = Requests("sp_SetPassword").Count),
-            type("new1", "new2", "new2", true), Ui.Answer("cmdOK", texts));
+            type("new1 ", " new2", " new2", true), Ui.Answer("cmdOK", texts));
 
         Assert.Equal(new[] { clsLang.clsLang.msg_com_wrong_password, clsLang.clsLang.msg_main_password_mismatch,
             clsLang.clsLang.msg_main_password_changed, clsLang.clsLang.msg_main_password_changed }, texts);
@@ -246,7 +246,7 @@ public class ServerPagesTests : IDisposable
         Assert.Equal("new2", (string)Requests("sp_SetPassword").Single()["PW"]);
         Ui.Run(() => new frmUninstall().ShowDialog(), Ui.On<frmUninstall>(f =>
         {
-            Ui.Get<TextBox>(f, "txtPassword").Text = "new2";
+            Ui.Get<TextBox>(f, "txtPassword").Text = " new2";
             Ui.Click(f, "cmdOK");
         }));
         Assert.Equal(0, clsGlobal.clsGlobal.g_UninstallCode);
