@@ -26,6 +26,9 @@ namespace FolderProtect
             out IntPtr ppBuffer,
             out IntPtr pBytesReturned);
 
+        [DllImport("Wtsapi32.dll")]
+        public static extern void WTSFreeMemory(IntPtr pMemory);
+
         /// <summary>
         /// 해당 응용 프로그램의 주 진입점입니다.
         /// </summary>
@@ -188,7 +191,9 @@ namespace FolderProtect
                             IntPtr bytesReturned;
                             if (WTSQuerySessionInformationW(WTS_CURRENT_SERVER_HANDLE, item.SessionId, WTS_UserName, out ptrBuffer, out bytesReturned))
                             {
-                                return Marshal.PtrToStringUni(ptrBuffer);
+                                string szAccountName = Marshal.PtrToStringUni(ptrBuffer);
+                                WTSFreeMemory(ptrBuffer);
+                                return szAccountName;
                             }
                         }
                     }

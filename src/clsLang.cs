@@ -140,6 +140,7 @@ namespace clsLang
         public static string msg_uninstall => L("Uninstall", "프로그램 제거");
         public static string msg_uninstall_password => L("Please enter the password to uninstall the program.", "프로그램을 제거하려면 비밀번호를 입력하십시오.");
         public static string msg_uninstall_datafile => L("Delete data files", "데이터 파일 삭제");
+        public static string msg_uninstall_no_password => L("No password is stored, so the program cannot be uninstalled. Set one on the Password / Email page of the program first.", "저장된 비밀번호가 없어 프로그램을 제거할 수 없습니다. 먼저 프로그램의 비밀번호 / 이메일 페이지에서 비밀번호를 설정하십시오.");
         public static string msg_password => L("Password", "비밀번호");
         public static string msg_password_forgot => L("Forgot your password?", "비밀번호를 잊으셨습니까?");
         public static string msg_com_inputpassword => L("Please enter the password.", "비밀번호를 입력하십시오.");

@@ -48,7 +48,7 @@ namespace FolderProtect
                     _finalCompareResult = -_finalCompareResult;
                 }
 
-                e.SortResult = (_finalCompareResult > 0) ? 1 : -1;
+                e.SortResult = Math.Sign(_finalCompareResult);
             }
             else
             {
@@ -412,23 +412,33 @@ namespace FolderProtect
 
                 Thread createUSBThread = new Thread(delegate ()
                 {
-                    StartCreateSecureUSB
-                    (
-                        IntPtr.Zero,
-                        szCreateUSBDrive,            // "해당 드라이브 명",
-                        nNormalSize,            // "겉으로 보여지는 파일 사이즈",
-                        nHiddenSize,            // "보여지지 않는영역 파일 사이즈",
-                        EncodeType,
-                        HalfEncodeMake,
-                        modeType,
-                        szUSBParameter
-                    );
+                    // An exception here (a stick pulled out during the copy, say) would end the
+                    // program; it fails the creation instead.
+                    try
+                    {
+                        StartCreateSecureUSB
+                        (
+                            IntPtr.Zero,
+                            szCreateUSBDrive,            // "해당 드라이브 명",
+                            nNormalSize,            // "겉으로 보여지는 파일 사이즈",
+                            nHiddenSize,            // "보여지지 않는영역 파일 사이즈",
+                            EncodeType,
+                            HalfEncodeMake,
+                            modeType,
+                            szUSBParameter
+                        );
+                    }
+                    catch (Exception ex)
+                    {
+                        refLog.WriteLogFile(string.Format("Exception on StartCreateSecureUSB. Message={0}", ex.Message), clsLog.main.LogType.Error);
+                    }
                 });
 
                 createUSBThread.IsBackground = true;
                 createUSBThread.Start();
 
-                while (!createUSBThread.IsAlive) ;
+                // Waits until the thread has started; one that already ended does not hold it up.
+                while ((createUSBThread.ThreadState & ThreadState.Unstarted) != 0) ;
                 Thread.Sleep(1);
                 while (true)
                 {
@@ -697,7 +707,7 @@ namespace FolderProtect
             }
             else
             {
-                refLog.WriteLogFile(string.Format("Fail JSON on ChangeSecureUSBInfo.. ErrorCode=-1", szResult), clsLog.main.LogType.Error);
+                refLog.WriteLogFile(string.Format("Fail JSON on ChangeSecureUSBInfo.. ErrorCode=-1. JSON={0}", szResult), clsLog.main.LogType.Error);
                 return false;
             }
         }

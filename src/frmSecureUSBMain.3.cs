@@ -100,8 +100,13 @@ namespace FolderProtect
             uint AllocateSize = 4096;
             bool bShowProgress = true;
             // The hidden-area writes come before the format, and the launcher copy comes after it.
-            // The return value of FormatDrive is not inspected here.
-            refCommon.FormatDrive(szDrive, refSecureUSB.G_CreateUSBParameter.USBName, "NTFS", AllocateSize, bShowProgress);
+            // A format that fails or is cancelled ends the creation here.
+            if (!refCommon.FormatDrive(szDrive, refSecureUSB.G_CreateUSBParameter.USBName, "NTFS", AllocateSize, bShowProgress))
+            {
+                szMsg = string.Format(clsLang.clsLang.msg_com_error_01, "Fail to format");
+                refCommon.ShowMyMessageBox(this, szMsg, MessageBoxButtons.OK, clsCommon.main.MessageType.Error);
+                return;
+            }
 
             //USB SecureUSB파일을 복사
             string sourceDotExe = Application.StartupPath + "\\USBMod\\USBMAIN.exe";
@@ -713,7 +718,18 @@ namespace FolderProtect
 
 
             //DB로 부터 Log 리스트를 가져온다
-            if (!GetListUSB(clsGlobal.clsGlobal.g_SerialNo, dwFrom, dwTo))
+            bool bListed = false;
+            try
+            {
+                bListed = GetListUSB(clsGlobal.clsGlobal.g_SerialNo, dwFrom, dwTo);
+            }
+            catch (Exception ex)
+            {
+                // A malformed reply, or a record without one of its numbers, fails the search.
+                refLog.WriteLogFile(string.Format("Exception on GetListUSB. Message={0}", ex.Message), clsLog.main.LogType.Error);
+            }
+
+            if (!bListed)
             {
                 // Every exit path must dispose the wait form, clear the wait cursor and re-enable
                 // search. Otherwise the form stays locked.

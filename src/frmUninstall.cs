@@ -92,11 +92,11 @@ namespace FolderProtect
             clsSql.GetPassword(ref szPasswordEncrypted);
             clsGlobal.clsGlobal.g_Password = szPasswordEncrypted;
 
-            // 혹시 버그로 인해 패스워드 정보가 없는 경우
+            // 혹시 버그로 인해 패스워드 정보가 없는 경우: there is nothing to check a password
+            // against, so the uninstall is refused (exit code -1) until one is set again.
             if (szPasswordEncrypted.Length == 0)
             {
-                clsGlobal.clsGlobal.g_UninstallCode = 1;
-                RemoveAllPolicies();
+                new clsCommon.main().ShowMyMessage(clsLang.clsLang.msg_uninstall_no_password, MessageBoxButtons.OK, clsCommon.main.MessageType.Warning, -1);
                 this.Close();
             }
 

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
@@ -38,6 +39,7 @@ public class DriveTests
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "susb-" + Guid.NewGuid().ToString("N"));
         public readonly string Mount = "/mnt/susb-test-" + Process.GetCurrentProcess().Id + "-" + ++n;
         public string Drive => Mount + "/";
+        string szBusySource;
 
         public Stick()
         {
@@ -48,10 +50,26 @@ public class DriveTests
             Assert.True(mount(Dir, Mount, null, 4096 /* MS_BIND */, IntPtr.Zero) == 0, "mount " + Marshal.GetLastWin32Error());
         }
 
+        /// <summary>
+        /// A folder on the stick that is in use (a mount point), which the format tool cannot remove.
+        /// </summary>
+        public void AddBusyFolder()
+        {
+            szBusySource = Dir + "-busy";
+            Directory.CreateDirectory(szBusySource);
+            Directory.CreateDirectory(Path.Combine(Mount, "busy"));
+            Assert.True(mount(szBusySource, Path.Combine(Mount, "busy"), null, 4096 /* MS_BIND */, IntPtr.Zero) == 0, "mount " + Marshal.GetLastWin32Error());
+        }
+
         public void Unmount()
         {
             if (!Directory.Exists(Mount))
                 return;
+            if (szBusySource != null)
+            {
+                Assert.True(umount(Path.Combine(Mount, "busy")) == 0, "umount " + Marshal.GetLastWin32Error());
+                Directory.Delete(szBusySource);
+            }
             Assert.True(umount(Mount) == 0, "umount " + Marshal.GetLastWin32Error());
             Directory.Delete(Mount);
         }
@@ -242,21 +260,27 @@ public class DriveTests
         }
     }
 
+    /// <summary>
+    /// StartCreateSecureUSB copies the launcher from beside the running exe (here the test runner).
+    /// </summary>
+    static void PlaceLauncher()
+    {
+        string szLauncher = Path.Combine(Application.StartupPath, "USBMod", "USBMAIN.exe");
+        Directory.CreateDirectory(Path.GetDirectoryName(szLauncher));
+        File.Copy(Path.Combine(Env.Root, "tests/bin/USBMod/USBMAIN.exe"), szLauncher, true);
+    }
+
     [Fact]
     public void Create_WithoutCount_ShowsPurchaseAndLeavesStick_WithCount_MakesSecureStick()
     {
         clsGlobal.clsGlobal.g_IsGenuine = false;
-        // StartCreateSecureUSB copies the launcher from beside the running exe (here the test runner).
-        string szLauncher = Path.Combine(Application.StartupPath, "USBMod", "USBMAIN.exe");
-        Directory.CreateDirectory(Path.GetDirectoryName(szLauncher));
-        File.Copy(Path.Combine(Env.Root, "tests/bin/USBMod/USBMAIN.exe"), szLauncher, true);
+        PlaceLauncher();
         using (Stick stick = new Stick())
         {
             var texts = new List<string>();
             bool bSecureBefore = true, bFileBefore = false;
             int nStep = -1;
             string szRequestsBefore = null, szUniqueNo = null;
-            Exception error = null;
             Open(Ui.On<frmSecureUSBMain>(f =>
                 {
                     Select(f, "gridCreate", stick);
@@ -275,22 +299,22 @@ public class DriveTests
                     bFileBefore = File.Exists(Path.Combine(stick.Mount, "visible.txt"));
                     szRequestsBefore = Env.Call("/test/requests").ToString();
                     Env.Call("/test/purchase", "SN=" + SN + "&COUNT=1");
-                    // The last step filled the parameters before it asked for a count; the create
-                    // thread's work is run here, where its ACL step's exception reaches the test.
+                    // The last step again: the create thread makes the stick up to its last step,
+                    // the Windows ACL, which throws under mono, so the creation is told as failed.
+                    Handler(f, "cmdNext_Click");
+                }), Ui.Answer("cmdOK", texts),
+                Ui.On<frmSecureUSBMain>(f =>
+                {
                     object param = Ui.Get<object>(Ui.Get<object>(f, "refSecureUSB"), "G_CreateUSBParameter");
                     szUniqueNo = (string)param.GetType().GetField("USBUniqueNo").GetValue(param);
-                    string szParameter = "USBSerialNo=" + SN + "\tUSBUniqueNo=" + szUniqueNo + "\tUSBName=Office\t";
-                    error = Record.Exception(() => Ui.Call(f, "StartCreateSecureUSB", IntPtr.Zero, stick.Drive, 6u, 3u, (ushort)2, (ushort)0, (ushort)1, szParameter));
-                    Handler(f, "cmdCancel_Click");
-                }), Ui.Answer("cmdYes", texts),
-                Ui.On<frmSecureUSBMain>(f => f.Close()));
+                    f.Close();
+                }));
 
-            Assert.Equal(new[] { clsLang.clsLang.msg_usb_please_purchase, clsLang.clsLang.msg_usb_cancel_create }, texts);
+            Assert.Equal(new[] { clsLang.clsLang.msg_usb_please_purchase, clsLang.clsLang.msg_usb_fail_to_create + "\n\n" + clsLang.clsLang.msg_usb_insert_retry }, texts);
             Assert.Equal(4, nStep);
             Assert.False(bSecureBefore);
             Assert.True(bFileBefore);
             Assert.DoesNotContain("sp_SetSecureUSBInfo", szRequestsBefore);
-            Assert.IsType<PlatformNotSupportedException>(error?.InnerException);
             Assert.Contains(Env.Call("/test/requests")["requests"], r => (string)r["path"] == "/prg/sp_SetSecureUSBInfo.asp"
                 && (string)r["params"]["UN"] == szUniqueNo && (string)r["params"]["USBName"] == "Office" && (string)r["params"]["GE"] == "0");
             Assert.True(IsSecure(stick));
@@ -301,6 +325,37 @@ public class DriveTests
             Assert.False(File.Exists(Path.Combine(stick.Mount, "visible.txt")));
             Assert.Equal("Office", File.ReadAllText(Path.Combine(stick.Mount, ".susb_label")).Trim());
             Assert.True(File.Exists(Path.Combine(stick.Mount, "USBMAIN.exe")));
+        }
+    }
+
+    [Fact]
+    public void Create_FormatFails_ToldAndStopsBeforeTheLauncherCopy()
+    {
+        PlaceLauncher();
+        using (Stick stick = new Stick())
+        {
+            stick.AddBusyFolder();
+            var texts = new List<string>();
+            bool bSuccess = true;
+            Open(Ui.On<frmSecureUSBMain>(f =>
+                {
+                    // The parameters that the wizard's last step fills in
+                    object usb = Ui.Get<object>(f, "refSecureUSB");
+                    FieldInfo field = usb.GetType().GetField("G_CreateUSBParameter");
+                    object param = field.GetValue(usb);
+                    param.GetType().GetField("USBSerialNo").SetValue(param, SN);
+                    param.GetType().GetField("USBUniqueNo").SetValue(param, "FORMAT0001");
+                    foreach (string szField in new[] { "USBName", "AdminPassword", "GuestPassword" })
+                        param.GetType().GetField(szField).SetValue(param, "Office");
+                    field.SetValue(usb, param);
+                    Ui.Call(f, "StartCreateSecureUSB", IntPtr.Zero, stick.Drive, 6u, 3u, (ushort)2, (ushort)0, (ushort)1, "USBSerialNo=" + SN + "\tUSBUniqueNo=FORMAT0001\t");
+                    bSuccess = Ui.Get<bool>(f, "bCreateSuccess");
+                    f.Close();
+                }), Ui.Answer("cmdOK", texts));
+
+            Assert.Equal(new[] { string.Format(clsLang.clsLang.msg_com_error_01, "Fail to format") }, texts);
+            Assert.False(bSuccess);
+            Assert.False(File.Exists(Path.Combine(stick.Mount, "USBMAIN.exe")));
         }
     }
 

@@ -122,10 +122,14 @@ public class UninstallTests
     }
 
     [Fact]
-    public void NoStoredPassword_ExitCodeOneWithoutAsking()
+    public void NoStoredPassword_WarnsAndRefusesWithMinusOne()
     {
-        using (var frm = new frmUninstall())
-            frm.ShowDialog();
-        Assert.Equal(1, clsGlobal.clsGlobal.g_UninstallCode);
+        Env.Register("SN-NOPASSWORD-1");
+        var texts = new List<string>();
+        Ui.Run(() => new frmUninstall().ShowDialog(), Ui.Answer("cmdOK", texts));
+
+        Assert.Equal(new[] { clsLang.clsLang.msg_uninstall_no_password }, texts);
+        Assert.Equal(-1, clsGlobal.clsGlobal.g_UninstallCode);
+        Assert.DoesNotContain("sp_Uninstall", Env.Call("/test/requests").ToString());
     }
 }
