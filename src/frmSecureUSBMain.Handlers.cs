@@ -1,5 +1,5 @@
 // The main window's setup steps, captions, drive list and the event handlers that the designer
-// parts (.5 to .9) wire up.
+// files (frmSecureUSBMain.Designer*.cs) wire up.
 using System;
 using System.Diagnostics;
 using System.Drawing;
