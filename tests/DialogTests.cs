@@ -1,4 +1,4 @@
-// The dialogs any window uses: frmMessage through clsCommon (L1) and frmModelessNotify (L2).
+// The dialogs any window uses: frmMessage through clsCommon and frmModelessNotify.
 using System;
 using System.IO;
 using System.Linq;

@@ -1,5 +1,6 @@
-// The drive jobs of the main window (M6-M9) on sticks made here: bind-mounted temporary folders
-// holding the device stand-in's marker (stubs/SUSBInt), so the tests run as root.
+// The main window's drive pages (lists, create, to genuine, release) on sticks made here:
+// bind-mounted temporary folders holding the device stand-in's marker (stubs/SUSBInt), so the
+// tests run as root.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

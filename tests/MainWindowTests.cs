@@ -1,5 +1,5 @@
-// The main program: its start (M1), the main window opened behind the registration check (M5),
-// and its closing by the uninstaller over the pipe (M19).
+// The main program: its start, the main window opened behind the registration check,
+// and its closing by the uninstaller over the pipe.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -93,7 +93,7 @@ public class MainWindowTests
                 if (!closed.WaitOne(10000))
                 {
                     bForced = true;
-                    ((IMySecureUSBCloseInterface)f).CloseByUninstall();
+                    f.CloseByUninstall();
                 }
             }) { IsBackground = true }.Start();
         }));

@@ -1,4 +1,4 @@
-// The registration and licence dialogs (M2-M4) against the vendor-server stand-in, which refuses
+// The registration and licence dialogs against the vendor-server stand-in, which refuses
 // every serial and key; offline runs point the programs' config at a closed port.
 using System;
 using System.Collections.Generic;
@@ -50,7 +50,7 @@ public class RegistrationTests : IDisposable
     }
 
     [Fact]
-    public void M2_RegisterInitial_NoSerialIssued_ShortAndWrongSerialStay_ForgottenSerialAsked_CancelOnYes()
+    public void RegisterInitial_NoSerialIssued_ShortAndWrongSerialStay_ForgottenSerialAsked_CancelOnYes()
     {
         var texts = new List<string>();
         string szSilentSerial = null;
@@ -82,7 +82,7 @@ public class RegistrationTests : IDisposable
     }
 
     [Fact]
-    public void M2_Branches_NeedActivationChecksPreviousSerialAsDemo_OfflineSerialAndEMailFail()
+    public void RegisterInitial_Branches_NeedActivationChecksPreviousSerialAsDemo_OfflineSerialAndEMailFail()
     {
         // With "NeedActivation" the serial of the registry is checked before any input, as demo.
         clsGlobal.clsGlobal.g_SerialNo = szSerial;
@@ -109,7 +109,7 @@ public class RegistrationTests : IDisposable
     }
 
     [Fact]
-    public void M3_RegisterCheck_RefusedSerial_PurchaseReRegisterCancel()
+    public void RegisterCheck_RefusedSerial_PurchaseReRegisterCancel()
     {
         clsGlobal.clsGlobal.g_SerialNo = szSerial;
         string szMessage = null;
@@ -138,7 +138,7 @@ public class RegistrationTests : IDisposable
     }
 
     [Fact]
-    public void M3_Offline_NoStoredStatusOffersLaterAlsoByTimer_StoredRefusalShowsWrongSerial()
+    public void RegisterCheck_Offline_NoStoredStatusOffersLaterAlsoByTimer_StoredRefusalShowsWrongSerial()
     {
         clsGlobal.clsGlobal.g_SerialNo = szSerial;
         Offline(true);
@@ -171,7 +171,7 @@ public class RegistrationTests : IDisposable
     }
 
     [Fact]
-    public void M4_LicenseResult_ShortKeyWarns_WrongKeyRefused_ForgottenKeyAsked_UnlimitedDisablesEntry()
+    public void LicenseResult_ShortKeyWarns_WrongKeyRefused_ForgottenKeyAsked_UnlimitedDisablesEntry()
     {
         clsGlobal.clsGlobal.g_SerialNo = szSerial;
         var texts = new List<string>();

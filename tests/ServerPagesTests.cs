@@ -1,4 +1,4 @@
-// The main window's server-backed pages and timers (M10-M18, M20, M21) against the vendor-server
+// The main window's server-backed pages and timers against the vendor-server
 // stand-in, each run through the window's handlers; the stick records are put on the server
 // with the request that the create wizard sends.
 using System;
@@ -86,7 +86,7 @@ public class ServerPagesTests : IDisposable
     }
 
     [Fact]
-    public void M10_ViewLog_RangeOfYearFindsNewestFirst_WrongRangesWarn_ServerDownGivesSearchBack()
+    public void ViewLog_RangeOfYearFindsNewestFirst_WrongRangesWarn_ServerDownGivesSearchBack()
     {
         Stick("U1", "Alpha");
         Stick("U2", "Beta");
@@ -121,7 +121,7 @@ public class ServerPagesTests : IDisposable
     }
 
     [Fact]
-    public void M11_History_FillsGrid_DoubleClickOnMapColumnOpensMap()
+    public void History_FillsGrid_DoubleClickOnMapColumnOpensMap()
     {
         Stick("U1", "Alpha", "&COM=PC-1&USR=kim&CON=KR&CIT=Seoul&LAT=37.56&LON=126.97");
         string[] row = null;
@@ -144,7 +144,7 @@ public class ServerPagesTests : IDisposable
     }
 
     [Fact]
-    public void M12_Permission_ShowsSettings_OKSendsChangesListShowsThem_NoLongerUseDisablesOthers()
+    public void Permission_ShowsSettings_OKSendsChangesListShowsThem_NoLongerUseDisablesOthers()
     {
         Stick("U1", "Alpha", "&IsExpCnt=1&EC=5");
         var texts = new List<string>();
@@ -188,7 +188,7 @@ public class ServerPagesTests : IDisposable
     }
 
     [Fact]
-    public void M13_Detail_ReadOnlyRecordAcrossThreeStepsWithPrevAndNext()
+    public void Detail_ReadOnlyRecordAcrossThreeStepsWithPrevAndNext()
     {
         Stick("U1", "Alpha", "&IsExpCnt=1&EC=5&ISLOG=1&IsExpIdle=1&IT=3&IsExpLogon=0&LC=9");
         var steps = new List<string>();
@@ -220,7 +220,7 @@ public class ServerPagesTests : IDisposable
     }
 
     [Fact]
-    public void M14_ChangePassword_WrongCurrentAndMismatchWarn_NewPasswordTrimmedAndStoredForUninstaller_SentOnlyWhenTicked()
+    public void ChangePassword_WrongCurrentAndMismatchWarn_NewPasswordTrimmedAndStoredForUninstaller_SentOnlyWhenTicked()
     {
         new clsSQLite.clsSQLite().SetPassword(new clsCommon.main().EncryptString("old"));
         var texts = new List<string>();
@@ -253,7 +253,7 @@ public class ServerPagesTests : IDisposable
     }
 
     [Fact]
-    public void M15_UpdateEMail_InvalidWarns_ValidUpdatesGlobalAndServer()
+    public void UpdateEMail_InvalidWarns_ValidUpdatesGlobalAndServer()
     {
         var texts = new List<string>();
         Func<string, Ui.Step> type = szEMail => On(f =>
@@ -270,7 +270,7 @@ public class ServerPagesTests : IDisposable
     }
 
     [Fact]
-    public void M16_Language_OtherOneRecaptionsWindowAndLicencePanel_KeptForNextStart()
+    public void Language_OtherOneRecaptionsWindowAndLicencePanel_KeptForNextStart()
     {
         string[] captions = null;
         Window(On(f =>
@@ -285,7 +285,7 @@ public class ServerPagesTests : IDisposable
     }
 
     [Fact]
-    public void M17_Purchase_ShowsLicenceState_PurchaseAndVisitOpenURLs_LicencePanelKeyRefused()
+    public void Purchase_ShowsLicenceState_PurchaseAndVisitOpenURLs_LicencePanelKeyRefused()
     {
         var texts = new List<string>();
         string[] state = null;
@@ -316,7 +316,7 @@ public class ServerPagesTests : IDisposable
     }
 
     [Fact]
-    public void M18_Exit_CloseBoxIgnoredOverPanel_KeysDoWhatButtonsDo_OKCloses()
+    public void Exit_CloseBoxIgnoredOverPanel_KeysDoWhatButtonsDo_OKCloses()
     {
         Stick("U1", "Alpha");
         var open = new List<string>();
@@ -354,7 +354,7 @@ public class ServerPagesTests : IDisposable
     }
 
     [Fact]
-    public void M20_NewVersion_AskedOnFirstTickAndHourly_NewerOneShownWithDownload()
+    public void NewVersion_AskedOnFirstTickAndHourly_NewerOneShownWithDownload()
     {
         var texts = new List<string>();
         int nAsked = -1;
@@ -378,7 +378,7 @@ public class ServerPagesTests : IDisposable
     }
 
     [Fact]
-    public void M21_RegistrationRetriedEverySixtiethTick_UntilChecked()
+    public void RegistrationRetriedEverySixtiethTick_UntilChecked()
     {
         clsGlobal.clsGlobal.g_IsCheckedRegister = false;
         var asked = new List<int>();

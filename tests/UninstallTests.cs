@@ -1,4 +1,4 @@
-// The uninstaller (U1-U5) from its start and through its dialog.
+// The uninstaller from its start and through its dialog.
 using System;
 using System.Collections.Generic;
 using System.IO;
