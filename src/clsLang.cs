@@ -128,7 +128,7 @@ namespace clsLang
         public static string msg_usb_insert_retry => L("Please remove the USB drive, insert it again and retry.", "USB 드라이브를 뺐다가 다시 꽂은 후 다시 시도하십시오.");
         public static string msg_usb_check_internet => L("Could not register the secure USB with the server. Please check your internet connection.", "보안 USB 정보를 서버에 등록하지 못했습니다. 인터넷 연결을 확인하십시오.");
         public static string msg_usb_reinstall => L("Program files are missing. Please reinstall the program.", "프로그램 파일이 없습니다. 프로그램을 다시 설치하십시오.");
-        public static string msg_usb_can_copy => L("Could not copy the program files to the USB drive.", "USB 드라이브에 프로그램 파일을 복사하지 못했습니다.");
+        public static string msg_usb_cannot_copy => L("Could not copy the program files to the USB drive.", "USB 드라이브에 프로그램 파일을 복사하지 못했습니다.");
         public static string msg_com_error_01 => L("An error occurred. (Error: {0})", "오류가 발생했습니다. (오류: {0})");
 
         // View log

@@ -15,40 +15,40 @@ namespace FolderProtect
     {
         private void gridRelease_CustomSorting(object sender, GridViewCustomSortingEventArgs e)
         {
-            int _column_index_RemainedCount = -1;
-            int _columnIndex = -1;
+            int nSortIndex = -1;
+            int nColumn = -1;
 
             for (int i = 0; i < gridRelease.SortDescriptors.Count; i++)
             {
                 if (gridRelease.SortDescriptors[i].PropertyName == gridRelease.Columns[7].Name)
                 {
-                    _column_index_RemainedCount = i;
-                    _columnIndex = 7;
+                    nSortIndex = i;
+                    nColumn = 7;
                     break;
                 }
 
                 if (gridRelease.SortDescriptors[i].PropertyName == gridRelease.Columns[8].Name)
                 {
-                    _column_index_RemainedCount = i;
-                    _columnIndex = 8;
+                    nSortIndex = i;
+                    nColumn = 8;
                     break;
                 }
             }
 
-            if (_column_index_RemainedCount != -1)
+            if (nSortIndex != -1)
             {
-                string _szRemainCount1 = e.Row1.Cells[_columnIndex].Value.ToString();
-                string _szRemainCount2 = e.Row2.Cells[_columnIndex].Value.ToString();
-                Int64 _rowCompareResult1 = refCommon.GetNumberWithSuffix(_szRemainCount1);
-                Int64 _rowCompareResult2 = refCommon.GetNumberWithSuffix(_szRemainCount2);
-                Int64 _finalCompareResult = _rowCompareResult1 - _rowCompareResult2;
+                string szCapacity1 = e.Row1.Cells[nColumn].Value.ToString();
+                string szCapacity2 = e.Row2.Cells[nColumn].Value.ToString();
+                Int64 nCapacity1 = refCommon.GetNumberWithSuffix(szCapacity1);
+                Int64 nCapacity2 = refCommon.GetNumberWithSuffix(szCapacity2);
+                Int64 nCompare = nCapacity1 - nCapacity2;
 
-                if ((_finalCompareResult != 0) && (gridRelease.SortDescriptors[_column_index_RemainedCount].Direction == ListSortDirection.Descending))
+                if ((nCompare != 0) && (gridRelease.SortDescriptors[nSortIndex].Direction == ListSortDirection.Descending))
                 {
-                    _finalCompareResult = -_finalCompareResult;
+                    nCompare = -nCompare;
                 }
 
-                e.SortResult = Math.Sign(_finalCompareResult);
+                e.SortResult = Math.Sign(nCompare);
             }
             else
             {

@@ -614,7 +614,7 @@ namespace FolderProtect
             // lineShape2
             this.lineShape2.BorderColor = System.Drawing.Color.SeaGreen;
             this.lineShape2.BorderWidth = 2;
-            this.lineShape2.Name = "lineShape1";
+            this.lineShape2.Name = "lineShape2";
             this.lineShape2.X1 = 245;
             this.lineShape2.X2 = 245;
             this.lineShape2.Y1 = -3;

@@ -12,7 +12,7 @@ namespace FolderProtect
 {
     public partial class frmSecureUSBMain : Telerik.WinControls.UI.RadForm, IMySecureUSBCloseInterface
     {
-        #region Variable
+        #region Windows Form Designer generated code
         /// <summary>
         /// Finishes the whole form, not only the licence screen: ends initialisation and resumes
         /// layout for every panel's controls.
@@ -392,7 +392,7 @@ namespace FolderProtect
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picGenuine_01)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmdRefresh_Create)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmdToGeueine)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdToGenuine)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmdCreate)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridCreate.MasterTemplate)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridCreate)).EndInit();

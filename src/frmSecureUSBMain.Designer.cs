@@ -51,7 +51,7 @@ namespace FolderProtect
             pictureBox1 = new System.Windows.Forms.PictureBox();
             picGenuine_01 = new System.Windows.Forms.PictureBox();
             cmdRefresh_Create = new Telerik.WinControls.UI.RadButton();
-            cmdToGeueine = new Telerik.WinControls.UI.RadButton();
+            cmdToGenuine = new Telerik.WinControls.UI.RadButton();
             cmdCreate = new Telerik.WinControls.UI.RadButton();
             gridCreate = new Telerik.WinControls.UI.RadGridView();
             mainPage_Release = new Telerik.WinControls.UI.RadPageViewPage();
@@ -282,7 +282,7 @@ namespace FolderProtect
             ((System.ComponentModel.ISupportInitialize)(pictureBox1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(picGenuine_01)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(cmdRefresh_Create)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(cmdToGeueine)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(cmdToGenuine)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(cmdCreate)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(gridCreate)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(gridCreate.MasterTemplate)).BeginInit();
@@ -569,7 +569,7 @@ namespace FolderProtect
             mainPage_Create.Controls.Add(pictureBox1);
             mainPage_Create.Controls.Add(picGenuine_01);
             mainPage_Create.Controls.Add(cmdRefresh_Create);
-            mainPage_Create.Controls.Add(cmdToGeueine);
+            mainPage_Create.Controls.Add(cmdToGenuine);
             mainPage_Create.Controls.Add(cmdCreate);
             mainPage_Create.Controls.Add(gridCreate);
             mainPage_Create.ItemSize = new System.Drawing.SizeF(250F, 50F);
@@ -696,16 +696,16 @@ namespace FolderProtect
             cmdRefresh_Create.ThemeName = "TelerikMetro";
             cmdRefresh_Create.Click += new System.EventHandler(this.cmdRefresh_Click);
             // 
-            // cmdToGeueine
+            // cmdToGenuine
             // 
-            cmdToGeueine.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            cmdToGeueine.Location = new System.Drawing.Point(557, 376);
-            cmdToGeueine.Name = "cmdToGeueine";
-            cmdToGeueine.Size = new System.Drawing.Size(150, 32);
-            cmdToGeueine.TabIndex = 2;
-            cmdToGeueine.Text = "To Genuine";
-            cmdToGeueine.ThemeName = "TelerikMetro";
-            cmdToGeueine.Click += new System.EventHandler(this.cmdToGenuine_Click);
+            cmdToGenuine.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            cmdToGenuine.Location = new System.Drawing.Point(557, 376);
+            cmdToGenuine.Name = "cmdToGenuine";
+            cmdToGenuine.Size = new System.Drawing.Size(150, 32);
+            cmdToGenuine.TabIndex = 2;
+            cmdToGenuine.Text = "To Genuine";
+            cmdToGenuine.ThemeName = "TelerikMetro";
+            cmdToGenuine.Click += new System.EventHandler(this.cmdToGenuine_Click);
             // 
             // cmdCreate
             // 

@@ -100,7 +100,7 @@ namespace FolderProtect
             cmdRefresh_Create.Text = clsLang.clsLang.msg_main_refresh;
             cmdRefresh_Release.Text = clsLang.clsLang.msg_main_refresh;
             cmdCreate.Text = clsLang.clsLang.msg_create;
-            cmdToGeueine.Text = clsLang.clsLang.msg_main_to_genuine;
+            cmdToGenuine.Text = clsLang.clsLang.msg_main_to_genuine;
             cmdRelease.Text = clsLang.clsLang.msg_main_release;
 
             // View log page
@@ -335,7 +335,7 @@ namespace FolderProtect
         {
             string szSecure = refComTelerik.GetCurrentCellText(gridCreate, "IsSecure");
             cmdCreate.Enabled = szSecure == "0";
-            cmdToGeueine.Enabled = szSecure == "1" && refComTelerik.GetCurrentCellText(gridCreate, "IsEvaluation") == "1";
+            cmdToGenuine.Enabled = szSecure == "1" && refComTelerik.GetCurrentCellText(gridCreate, "IsEvaluation") == "1";
         }
 
         private void gridRelease_SelectionChanged(object sender, EventArgs e)

@@ -75,7 +75,7 @@ namespace FolderProtect
             uint nRtnSize = 0;
             // The 15 bytes at offset 0 hold the echo signature, so writing at offset 0 would
             // overwrite it.
-            uint nOffset = (uint)15;    //0+15(echo signature)
+            uint nOffset = 15;    //0+15(echo signature)
 
             //G_EchoSize 변수에 echo정보 저장 Begin
             if (!refSecureUSB.Writehidden_Check(hUSB, szDrive, bufs, nRtnSize, nOffset))
@@ -122,7 +122,7 @@ namespace FolderProtect
             File.Copy(sourceDotExe, destinationDotExe, true);    //destinationDotExe파일이 있는 경우 항시 덮어씌운다.
             if (!File.Exists(destinationDotExe))
             {
-                szMsg = clsLang.clsLang.msg_usb_can_copy;
+                szMsg = clsLang.clsLang.msg_usb_cannot_copy;
                 refCommon.ShowMyMessageBox(this, szMsg, MessageBoxButtons.OK, clsCommon.main.MessageType.Error);
                 return;
             }
@@ -301,7 +301,7 @@ namespace FolderProtect
                     if (m.WParam.ToInt32() == DBT_DEVICEARRIVAL)
                     {
                         //USB가 Plug In되었다
-                        if (vol.dbcv_devicetype == 0x00000002)                            {
+                        if (vol.dbcv_devicetype == DBT_DEVTYP_VOLUME)                            {
                             //dbcv_devicetype = 2 DBT_DEVTYP_VOLUME 인경우
                             RefreshDriveList();
                             refLog.WriteLogFile("WM_DEVICECHANGE USB inserted", clsLog.main.LogType.Information);
@@ -310,7 +310,7 @@ namespace FolderProtect
                     else if (m.WParam.ToInt32() == DBT_DEVICEREMOVALCOMPLETE)
                     {
                         //USB가 Plug Out되었다
-                        if (vol.dbcv_devicetype == 0x00000002)                            {
+                        if (vol.dbcv_devicetype == DBT_DEVTYP_VOLUME)                            {
                             //dbcv_devicetype = 2 DBT_DEVTYP_VOLUME 인경우
                             RefreshDriveList();
                             refLog.WriteLogFile("WM_DEVICECHANGE USB ejected", clsLog.main.LogType.Information);
@@ -342,13 +342,13 @@ namespace FolderProtect
             //4 = C...
             int cnt = 0;
             // Counts how many times mask can be halved, which gives the position of its highest
-            // set bit. For mask 4, pom starts at 2, halves to 1 and then 0, so cnt is 2 and the
+            // set bit. For mask 4, nHalved starts at 2, halves to 1 and then 0, so cnt is 2 and the
             // letter is 'C'. Masks 1 and 0 both give 'A'. With several bits set, the highest one
             // wins, and bit 26 or above gives '?'.
-            int pom = (mask / 2);
-            while (pom != 0)
+            int nHalved = (mask / 2);
+            while (nHalved != 0)
             {
-                pom = pom / 2;
+                nHalved = nHalved / 2;
                 cnt++;
             }
 

@@ -94,37 +94,36 @@ namespace FolderProtect
         /// </summary>
         private void setPermissionControl()
         {
-            bool dwIsDestroy = this.chkIsDestroy_Modify.Checked;
+            bool bIsDestroy = this.chkIsDestroy_Modify.Checked;
 
 
             // The enabled branch enables each checkbox before calling the helper for it, which
             // keeps the same order as the toggle handlers above.
-            if (!dwIsDestroy)
+            if (!bIsDestroy)
             {
-                var withBlock = this;
-                withBlock.chkIsTempDisable_Modify.Enabled = true;
-                withBlock.txtAdminPassword_Modify.Enabled = true;
-                withBlock.txtGuestPassword_Modify.Enabled = true;
-                withBlock.lblAdminPassword_Modify.Enabled = true;
-                withBlock.lblGuestPassword_Modify.Enabled = true;
-                withBlock.chkExpireDate_Modify.Enabled = true;
+                this.chkIsTempDisable_Modify.Enabled = true;
+                this.txtAdminPassword_Modify.Enabled = true;
+                this.txtGuestPassword_Modify.Enabled = true;
+                this.lblAdminPassword_Modify.Enabled = true;
+                this.lblGuestPassword_Modify.Enabled = true;
+                this.chkExpireDate_Modify.Enabled = true;
 
                 this.refCommon.EnableDisableControlOfCheckBoxPlusOneControl(this.chkExpireDate_Modify, this.txtDate_Modify);
 
-                withBlock.chkExpireCount_Modify.Enabled = true;
+                this.chkExpireCount_Modify.Enabled = true;
 
                 this.refCommon.EnableDisableControlOfCheckBoxPlusOneControl(this.chkExpireCount_Modify, this.intExpireCount_Modify);
 
-                withBlock.chkReleaseAfterExpired_Modify.Enabled = true;
-                withBlock.chkIdleTime_Modify.Enabled = true;
+                this.chkReleaseAfterExpired_Modify.Enabled = true;
+                this.chkIdleTime_Modify.Enabled = true;
 
                 this.refCommon.EnableDisableControlOfCheckBoxPlusOneControl(this.chkIdleTime_Modify, this.intIdleTime_Modify);
 
-                withBlock.chkLogOnCount_Modify.Enabled = true;
+                this.chkLogOnCount_Modify.Enabled = true;
 
                 this.refCommon.EnableDisableControlOfCheckBoxPlusOneControl(this.chkLogOnCount_Modify, this.intLogOnCount_Modify);
 
-                withBlock.chkIsReceiveLog_Modify.Enabled = true;
+                this.chkIsReceiveLog_Modify.Enabled = true;
 
                 this.refCommon.EnableDisableControlOfCheckBoxPlusOneControl(this.chkIsReceiveLog_Modify, this.lblEMail_Modify);
 
@@ -134,23 +133,22 @@ namespace FolderProtect
             else
             {
 
-                var withBlock1 = this;
-                withBlock1.chkIsTempDisable_Modify.Enabled = false;
-                withBlock1.txtAdminPassword_Modify.Enabled = false;
-                withBlock1.txtGuestPassword_Modify.Enabled = false;
-                withBlock1.lblAdminPassword_Modify.Enabled = false;
-                withBlock1.lblGuestPassword_Modify.Enabled = false;
-                withBlock1.chkExpireDate_Modify.Enabled = false;
-                withBlock1.txtDate_Modify.Enabled = false;
-                withBlock1.chkExpireCount_Modify.Enabled = false;
-                withBlock1.intExpireCount_Modify.Enabled = false;
-                withBlock1.chkReleaseAfterExpired_Modify.Enabled = false;
-                withBlock1.chkIdleTime_Modify.Enabled = false;
-                withBlock1.intIdleTime_Modify.Enabled = false;
-                withBlock1.chkLogOnCount_Modify.Enabled = false;
-                withBlock1.intLogOnCount_Modify.Enabled = false;
-                withBlock1.chkIsReceiveLog_Modify.Enabled = false;
-                withBlock1.lblEMail_Modify.Enabled = false;
+                this.chkIsTempDisable_Modify.Enabled = false;
+                this.txtAdminPassword_Modify.Enabled = false;
+                this.txtGuestPassword_Modify.Enabled = false;
+                this.lblAdminPassword_Modify.Enabled = false;
+                this.lblGuestPassword_Modify.Enabled = false;
+                this.chkExpireDate_Modify.Enabled = false;
+                this.txtDate_Modify.Enabled = false;
+                this.chkExpireCount_Modify.Enabled = false;
+                this.intExpireCount_Modify.Enabled = false;
+                this.chkReleaseAfterExpired_Modify.Enabled = false;
+                this.chkIdleTime_Modify.Enabled = false;
+                this.intIdleTime_Modify.Enabled = false;
+                this.chkLogOnCount_Modify.Enabled = false;
+                this.intLogOnCount_Modify.Enabled = false;
+                this.chkIsReceiveLog_Modify.Enabled = false;
+                this.lblEMail_Modify.Enabled = false;
             }
         }
 

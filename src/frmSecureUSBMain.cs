@@ -66,7 +66,7 @@ namespace FolderProtect
         /// <summary>
         /// Device type for a logical volume, the type a drive letter arrives or leaves with.
         /// </summary>
-        const int                           DBT_DEVTYPVOLUME = 0x00000002;
+        const int                           DBT_DEVTYP_VOLUME = 0x00000002;
 
         int                                 dwRetryCount;
 
@@ -109,7 +109,7 @@ namespace FolderProtect
         PictureBox pictureBox1;
         PictureBox picGenuine_01;
         RadButton cmdRefresh_Create;
-        RadButton cmdToGeueine;
+        RadButton cmdToGenuine;
         RadButton cmdCreate;
         RadGridView gridCreate;
         RadPageViewPage mainPage_ViewLog;
