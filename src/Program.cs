@@ -16,7 +16,7 @@ namespace FolderProtect
         static EventWaitHandle s_event;
 
         internal static IntPtr WTS_CURRENT_SERVER_HANDLE = IntPtr.Zero;
-        internal static int WTS_UserName = 5;
+        internal static int WTSUserName = 5;
 
         [DllImport("Wtsapi32.dll", EntryPoint = "WTSQuerySessionInformationW")]
         public static extern bool WTSQuerySessionInformationW(
@@ -189,7 +189,7 @@ namespace FolderProtect
                         {
                             IntPtr ptrBuffer;
                             IntPtr bytesReturned;
-                            if (WTSQuerySessionInformationW(WTS_CURRENT_SERVER_HANDLE, item.SessionId, WTS_UserName, out ptrBuffer, out bytesReturned))
+                            if (WTSQuerySessionInformationW(WTS_CURRENT_SERVER_HANDLE, item.SessionId, WTSUserName, out ptrBuffer, out bytesReturned))
                             {
                                 string szAccountName = Marshal.PtrToStringUni(ptrBuffer);
                                 WTSFreeMemory(ptrBuffer);

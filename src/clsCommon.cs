@@ -142,7 +142,7 @@ namespace clsCommon
         /// Asks the server for a new serial for the registered e-mail; with bShowMessage the user
         /// is told when none is issued.
         /// </summary>
-        public bool CreateSerailNoFromServer(bool bShowMessage, Form owner, ref string szSerialNo)
+        public bool CreateSerialNoFromServer(bool bShowMessage, Form owner, ref string szSerialNo)
         {
             Newtonsoft.Json.Linq.JObject jo = null;
             int nError = new clsRegister.clsRegister().RequestToServer("sp_CreateSerialNo", "PC=" + clsGlobal.clsGlobal.g_ProductType + "&EM=" + clsGlobal.clsGlobal.g_EMail, ref jo);

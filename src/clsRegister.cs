@@ -31,7 +31,7 @@ namespace clsRegister
         }
 
         /// <summary>
-        /// Sends szQuery to the server's page sp_{szPage}.asp and returns its ErrorCode, or -1 when
+        /// Sends szQuery to the server's page {szPage}.asp and returns its ErrorCode, or -1 when
         /// the server cannot be reached or gives no answer.
         /// </summary>
         public int RequestToServer(string szPage, string szQuery, ref JObject jo)

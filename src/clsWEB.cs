@@ -49,10 +49,10 @@ namespace clsWEB
                 StringBuilder body = new StringBuilder();
                 foreach (string szPair in szQuery.Split('&'))
                 {
-                    int n = szPair.IndexOf('=');
+                    int nEqual = szPair.IndexOf('=');
                     if (body.Length > 0)
                         body.Append('&');
-                    body.Append(n < 0 ? Uri.EscapeDataString(szPair) : Uri.EscapeDataString(szPair.Substring(0, n)) + "=" + Uri.EscapeDataString(szPair.Substring(n + 1)));
+                    body.Append(nEqual < 0 ? Uri.EscapeDataString(szPair) : Uri.EscapeDataString(szPair.Substring(0, nEqual)) + "=" + Uri.EscapeDataString(szPair.Substring(nEqual + 1)));
                 }
 
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(MapURL(szURL));

@@ -568,12 +568,12 @@ namespace FolderProtect
 
             // For product types 40 and 50, the expiry row shows a use count rather than a date, so
             // its caption changes to match. The purchase row follows the same rule.
-            if(clsGlobal.clsGlobal.g_ProductType == 40)
+            if(clsGlobal.clsGlobal.g_ProductType == (int)clsCommon.main.productType.SecureUsbWithUsageCount)
             {
                 lblExpireDate_c.Text = clsLang.clsLang.msg_usb_available_count;
                 lblPurchaseCount_c.Text = clsLang.clsLang.msg_purchase_times;
             }
-            else if (clsGlobal.clsGlobal.g_ProductType == 50)
+            else if (clsGlobal.clsGlobal.g_ProductType == (int)clsCommon.main.productType.SecureDocWithUsageCount)
             {
                 lblExpireDate_c.Text = clsLang.clsLang.msg_expire_condition;
                 lblPurchaseCount_c.Text = clsLang.clsLang.msg_purchase_times;
@@ -599,14 +599,14 @@ namespace FolderProtect
             
             // This must use the same type tests as InitializeLanguage, or the value will not match
             // its caption.
-            if(clsGlobal.clsGlobal.g_ProductType == 40)
+            if(clsGlobal.clsGlobal.g_ProductType == (int)clsCommon.main.productType.SecureUsbWithUsageCount)
             {
                 if (clsGlobal.clsGlobal.g_IsUnlimitedLicense)
                     lblExpireDate.Text = clsLang.clsLang.msg_unlimited_license;
                 else
                     lblExpireDate.Text = clsGlobal.clsGlobal.g_USBRemainCount.ToString() + " " + clsLang.clsLang.msg_times;
             }
-            else if (clsGlobal.clsGlobal.g_ProductType == 50)
+            else if (clsGlobal.clsGlobal.g_ProductType == (int)clsCommon.main.productType.SecureDocWithUsageCount)
             {
                 if (clsGlobal.clsGlobal.g_IsUnlimitedLicense)
                     lblExpireDate.Text = clsLang.clsLang.msg_unlimited_license;
@@ -654,14 +654,14 @@ namespace FolderProtect
                 lblPurchaseDate.Text = "";
 
             //Purchase Count
-            if(clsGlobal.clsGlobal.g_ProductType == 40)
+            if(clsGlobal.clsGlobal.g_ProductType == (int)clsCommon.main.productType.SecureUsbWithUsageCount)
             {
                 if (clsGlobal.clsGlobal.g_Link_USBCount != 0)
                     lblPurchaseCount.Text = clsGlobal.clsGlobal.g_Link_USBCount.ToString() + " " + clsLang.clsLang.msg_times;
                 else
                     lblPurchaseCount.Text = "";
             }
-            else if(clsGlobal.clsGlobal.g_ProductType == 50)
+            else if(clsGlobal.clsGlobal.g_ProductType == (int)clsCommon.main.productType.SecureDocWithUsageCount)
             {
                 if (clsGlobal.clsGlobal.g_IsUnlimitedLicense)
                     lblPurchaseCount.Text = clsLang.clsLang.msg_unlimited_license;

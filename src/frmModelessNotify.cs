@@ -16,13 +16,13 @@ namespace FolderProtect
         private Telerik.WinControls.Themes.TelerikMetroTheme telerikMetroTheme1;
 
         private string szTitle = "";
-        private string szMessge = "";
+        private string szMessage = "";
         private string szCheckBoxMessage = "";
 
-        public frmModelessNotify(string szTitle, string szMessge, string szCheckBoxMessage, string szFormTag)
+        public frmModelessNotify(string szTitle, string szMessage, string szCheckBoxMessage, string szFormTag)
         {
             this.szTitle = szTitle;
-            this.szMessge = szMessge;
+            this.szMessage = szMessage;
             this.szCheckBoxMessage = szCheckBoxMessage;
 
             // The tag decides which choice cmdOK_Click saves. A tag that matches none of the
@@ -51,7 +51,7 @@ namespace FolderProtect
         private void InitializeLanguage()
         {
             this.Text = szTitle;
-            this.lblNotify.Text = szMessge;
+            this.lblNotify.Text = szMessage;
 
             // An empty checkbox message hides the checkbox, so it stays unchecked and closing
             // saves nothing. A null message throws here.

@@ -274,7 +274,7 @@ namespace FolderProtect
             Application.DoEvents();
 
             string szSerialNo = "";
-            if (refCommon.CreateSerailNoFromServer(isDisplayMsgBox, this, ref szSerialNo) == true)
+            if (refCommon.CreateSerialNoFromServer(isDisplayMsgBox, this, ref szSerialNo) == true)
             {
                 txtSerialNo.Text = szSerialNo;
 
@@ -385,17 +385,17 @@ namespace FolderProtect
         {
             // A 60% black overlay covers this form while the modal dialog is open. It is closed
             // after the dialog returns.
-            Form TransformHs = null;
+            Form objOverlay = null;
 
-            TransformHs = new Form();
-            TransformHs.StartPosition = FormStartPosition.Manual;
-            TransformHs.Location = this.Location;
-            TransformHs.Size = this.Size;
-            TransformHs.ShowInTaskbar = false;
-            TransformHs.FormBorderStyle = FormBorderStyle.None;
-            TransformHs.BackColor = Color.Black;
-            TransformHs.Opacity = 0.6;
-            TransformHs.Show();
+            objOverlay = new Form();
+            objOverlay.StartPosition = FormStartPosition.Manual;
+            objOverlay.Location = this.Location;
+            objOverlay.Size = this.Size;
+            objOverlay.ShowInTaskbar = false;
+            objOverlay.FormBorderStyle = FormBorderStyle.None;
+            objOverlay.BackColor = Color.Black;
+            objOverlay.Opacity = 0.6;
+            objOverlay.Show();
 
             frmGetSerialNo objForm = new frmGetSerialNo();
             if (objForm.ShowDialog() == DialogResult.OK)
@@ -404,10 +404,10 @@ namespace FolderProtect
                 linkForgotSerialNo.ForeColor = Color.FromArgb(128, 96, 204);
             }
 
-            if (TransformHs != null)
+            if (objOverlay != null)
             {
-                TransformHs.Close();
-                TransformHs = null;
+                objOverlay.Close();
+                objOverlay = null;
             }
 
             return;

@@ -16,7 +16,7 @@ namespace FolderProtect
             InitializeComponent();
 
             InitializeStep();
-            InitialzeLanguage();
+            InitializeLanguage();
         }
 
         private void InitializeStep()
@@ -28,7 +28,7 @@ namespace FolderProtect
             txtPassword.ShowClearButton = true;
         }
 
-        private void InitialzeLanguage()
+        private void InitializeLanguage()
         {
             this.Text = clsLang.clsLang.msg_uninstall + " : " + clsLang.clsLang.msg_product_secureusb;
             lblUninstall.Text = clsLang.clsLang.msg_uninstall_password;
@@ -80,7 +80,7 @@ namespace FolderProtect
             }
 
             // 서버로 현재 탈퇴에 대한 로그 등록
-            UninstallDateToServer();
+            UninstallDataToServer();
         }
 
         private void frmUninstall_Load(object sender, EventArgs e)
@@ -177,7 +177,7 @@ namespace FolderProtect
             this.Close();
         }
 
-        public bool UninstallDateToServer()
+        public bool UninstallDataToServer()
         {
             bool bResult = false;
 
